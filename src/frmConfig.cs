@@ -65,7 +65,13 @@ namespace MimeBex.JtlXmlImporter
             conf.sqlUserID = txtAnmeldename.Text;
             conf.sqlPassword = AES.Encrypt(txtKennwort.Text, "<CONFIG_PASSPHRASE>", "<SALT>", "SHA1", 2, "<INIT_VECTOR>", 128);
             conf.xmlPath = txtPfad.Text;
-            conf.Intervall = int.Parse(txtIntervall.Text);
+            int intervall;
+            if (!int.TryParse(txtIntervall.Text, out intervall))
+            {
+                MessageBox.Show("Bitte ein gültiges Intervall in Minuten eingeben!");
+                return;
+            }
+            conf.Intervall = intervall;
             if (txtLizenz.Text == String.Empty)
             {
                 conf.License = AES.Encrypt("Demo:" + DateTime.Now.AddDays(30).ToShortDateString() + ":" + Environment.MachineName, "<LICENSE_PASSPHRASE>", "<SALT>", "SHA1", 2, "<INIT_VECTOR>", 128);

@@ -123,6 +123,12 @@ public class FormTests : IDisposable
         Type(form, "txtAnmeldename", "importer");
         Type(form, "txtKennwort", "Geheim!42");
         Type(form, "txtPfad", "/tmp/xml");
+        string message = null;
+        Answer(box => { message = MessageText(box); box.Close(); });
+        Type(form, "txtIntervall", "");
+        Save(form);
+        Assert.Equal("Bitte ein gültiges Intervall in Minuten eingeben!", message);
+        Assert.False(form.IsDisposed || File.Exists(ConfigFile));
         Type(form, "txtIntervall", "15");
         Save(form);
         Assert.True(form.IsDisposed);
