@@ -45,9 +45,11 @@ namespace MimeBex.JtlXmlImporter
                 connBuilder.InitialCatalog = txtDatenbank.Text;
                 connBuilder.UserID = txtAnmeldename.Text;
                 connBuilder.Password = txtKennwort.Text;
-                SqlConnection mySQLConnection = new SqlConnection(connBuilder.ConnectionString);
-                mySQLConnection.Open();
-                mySQLConnection.Close();
+                using (SqlConnection mySQLConnection = new SqlConnection(connBuilder.ConnectionString))
+                {
+                    mySQLConnection.Open();
+                    mySQLConnection.Close();
+                }
                 cmdSave.Enabled = true;
             }
             catch (Exception exept)
@@ -128,8 +130,10 @@ namespace MimeBex.JtlXmlImporter
 
         private void cmdNewKey_Click(object sender, EventArgs e)
         {
-            frmNewLicenseKey frmNewLic = new frmNewLicenseKey(txtLizenz);
-            frmNewLic.ShowDialog();
+            using (frmNewLicenseKey frmNewLic = new frmNewLicenseKey(txtLizenz))
+            {
+                frmNewLic.ShowDialog();
+            }
             if (txtLizenz.Text != string.Empty)
             {
                 string decrLic = AES.Decrypt(txtLizenz.Text, "<LICENSE_PASSPHRASE>", "<SALT>", "SHA1", 2, "<INIT_VECTOR>", 128);
